@@ -94,7 +94,7 @@ public static class Program
                 }
                 else
                 {
-                    // Keys the game doesn't read are held too, and move nothing.
+                    // Keys other than W A S D are read but move nothing.
                     foreach (var tus in parcalar[0])
                     {
                         if (Enum.TryParse(tus.ToString(), true, out KeyCode kod))
