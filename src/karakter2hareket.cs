@@ -23,7 +23,7 @@ public class karakter2hareket : MonoBehaviour
         // the count changes, it stops.
         if(kapisayac.karakter == 1)
         {
-            OnMouseDown();
+            hareket();
         }
     }
 
@@ -31,7 +31,7 @@ public class karakter2hareket : MonoBehaviour
     /// Runs every frame from Update. Only one key is handled per frame, checked in the order A, D,
     /// W, S. Speed is 5 units per second.
     /// </summary>
-    private void OnMouseDown(){
+    private void hareket(){
         float hiz = 5;
         if(Input.GetKey(KeyCode.A)){
             transform.Translate(-(hiz * Time.deltaTime), 0,0);

@@ -21,7 +21,7 @@ public class karakter3hareket : MonoBehaviour
         // Active only while the door count is exactly 2, meaning two characters have already left.
         if(kapisayac.karakter == 2)
         {
-            OnMouseDown();
+            hareket();
         }
         // The move label is refreshed every frame, even when it is not this character's turn.
         HamleText.text = "Hamle : " + hamle;
@@ -31,7 +31,7 @@ public class karakter3hareket : MonoBehaviour
     /// Called each frame from Update. One key per frame, in the order A, D, W, S, at 5 units per
     /// second.
     /// </summary>
-    private void OnMouseDown(){
+    private void hareket(){
         float hiza3 = 5;
         if (Input.GetKey(KeyCode.A))
         {

@@ -22,7 +22,7 @@ public class karakter5hareket : MonoBehaviour
         // left.
         if(kapisayac.karakter == 4)
         {
-            OnMouseDown();
+            hareket();
         }
         // The move label is refreshed every frame, even when it is not this character's turn.
         HamleText.text = "Hamle : " + hamle;
@@ -32,7 +32,7 @@ public class karakter5hareket : MonoBehaviour
     /// Called each frame from Update. One key per frame, in the order A, D, W, S, at 5 units per
     /// second.
     /// </summary>
-    private void OnMouseDown(){
+    private void hareket(){
         float hizk5 = 5;
         if (Input.GetKey(KeyCode.A))
         {

@@ -22,13 +22,13 @@ public class karakter6hareket : MonoBehaviour
         // Active only while the door count is exactly 5. The move label here changes only on wall
         // hits.
         if(kapisayac.karakter == 5)
-            OnMouseDown();
+            hareket();
     }
     /// <summary>
     /// Called each frame from Update. One key per frame, in the order A, D, W, S, at 5 units per
     /// second.
     /// </summary>
-    private void OnMouseDown(){
+    private void hareket(){
         float hizk6 = 5;
         if (Input.GetKey(KeyCode.A))
         {

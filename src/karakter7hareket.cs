@@ -21,13 +21,13 @@ public class karakter7hareket : MonoBehaviour
         // Active only while the door count is exactly 6, making this the last character. It has 5
         // tries.
         if(kapisayac.karakter == 6)
-            OnMouseDown();
+            hareket();
     }
     /// <summary>
     /// Called each frame from Update. One key per frame, in the order A, D, W, S, at 5 units per
     /// second.
     /// </summary>
-    private void OnMouseDown(){
+    private void hareket(){
         float hizk7 = 5;
         if (Input.GetKey(KeyCode.A))
         {

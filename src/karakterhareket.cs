@@ -13,14 +13,14 @@ public class karakterhareket : MonoBehaviour
     void Update()
     {
         // No door check here, so this character can move from the first frame on.
-        OnMouseDown();
+        hareket();
         HamleText.text = "Hamle : " + hamle;
     }
 
     /// <summary>
     /// One key per frame, in the order A, D, W, S, at 5 units per second.
     /// </summary>
-    private void OnMouseDown(){
+    private void hareket(){
         float hiz = 5;
         if(Input.GetKey(KeyCode.A)){
             transform.Translate(-(hiz * Time.deltaTime), 0,0);
