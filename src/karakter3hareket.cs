@@ -32,25 +32,25 @@ public class karakter3hareket : MonoBehaviour
     /// second.
     /// </summary>
     private void hareket(){
-        float hiza3 = 5;
+        float hiz = 5;
         if (Input.GetKey(KeyCode.A))
         {
-            transform.Translate(-(hiza3 * Time.deltaTime), 0, 0);
+            transform.Translate(-(hiz * Time.deltaTime), 0, 0);
             return;
         }
         if (Input.GetKey(KeyCode.D))
         {
-            transform.Translate(hiza3 * Time.deltaTime, 0, 0);
+            transform.Translate(hiz * Time.deltaTime, 0, 0);
             return;
         }
         if (Input.GetKey(KeyCode.W))
         {
-            transform.Translate(0, hiza3 * Time.deltaTime, 0);
+            transform.Translate(0, hiz * Time.deltaTime, 0);
             return;
         }
         if (Input.GetKey(KeyCode.S))
         {
-            transform.Translate(0, -(hiza3 * Time.deltaTime), 0);
+            transform.Translate(0, -(hiz * Time.deltaTime), 0);
         }
     }
     private void OnTriggerEnter2D(Collider2D collusion)

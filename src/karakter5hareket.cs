@@ -33,25 +33,25 @@ public class karakter5hareket : MonoBehaviour
     /// second.
     /// </summary>
     private void hareket(){
-        float hizk5 = 5;
+        float hiz = 5;
         if (Input.GetKey(KeyCode.A))
         {
-            transform.Translate(-(hizk5 * Time.deltaTime), 0, 0);
+            transform.Translate(-(hiz * Time.deltaTime), 0, 0);
             return;
         }
         if (Input.GetKey(KeyCode.D))
         {
-            transform.Translate(hizk5 * Time.deltaTime, 0, 0);
+            transform.Translate(hiz * Time.deltaTime, 0, 0);
             return;
         }
         if (Input.GetKey(KeyCode.W))
         {
-            transform.Translate(0, hizk5 * Time.deltaTime, 0);
+            transform.Translate(0, hiz * Time.deltaTime, 0);
             return;
         }
         if (Input.GetKey(KeyCode.S))
         {
-            transform.Translate(0, -(hizk5 * Time.deltaTime), 0);
+            transform.Translate(0, -(hiz * Time.deltaTime), 0);
         }
     }
     private void OnTriggerEnter2D(Collider2D collusion)

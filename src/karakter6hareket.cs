@@ -29,25 +29,25 @@ public class karakter6hareket : MonoBehaviour
     /// second.
     /// </summary>
     private void hareket(){
-        float hizk6 = 5;
+        float hiz = 5;
         if (Input.GetKey(KeyCode.A))
         {
-            transform.Translate(-(hizk6 * Time.deltaTime), 0, 0);
+            transform.Translate(-(hiz * Time.deltaTime), 0, 0);
             return;
         }
         if (Input.GetKey(KeyCode.D))
         {
-            transform.Translate(hizk6 * Time.deltaTime, 0, 0);
+            transform.Translate(hiz * Time.deltaTime, 0, 0);
             return;
         }
         if (Input.GetKey(KeyCode.W))
         {
-            transform.Translate(0, hizk6 * Time.deltaTime, 0);
+            transform.Translate(0, hiz * Time.deltaTime, 0);
             return;
         }
         if (Input.GetKey(KeyCode.S))
         {
-            transform.Translate(0, -(hizk6 * Time.deltaTime), 0);
+            transform.Translate(0, -(hiz * Time.deltaTime), 0);
         }
     }
     private void OnTriggerEnter2D(Collider2D collusion)
